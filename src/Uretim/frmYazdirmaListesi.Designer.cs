@@ -23,7 +23,6 @@ namespace RALNETOR.Uretim
             this.lblSablon.Text = "ŞABLON";
             this.txtSablon.Location = new Point(90, 15);
             this.txtSablon.Size = new Size(330, 22);
-            this.btnSablonSec.Appearance.Font = new Font("Tahoma", 13F, FontStyle.Bold);
             this.btnSablonSec.Location = new Point(425, 12);
             this.btnSablonSec.Size = new Size(40, 28);
             this.btnSablonSec.Text = "...";
