@@ -7,7 +7,8 @@ command -v mono >/dev/null && command -v xvfb-run >/dev/null && command -v xauth
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel libmono-system-windows-forms4.0-cil xvfb xauth postgresql
 }
-service postgresql start
+# Yanıt vermeyen sunucunun önceki oturumdan kalan soket kilidi başlatmayı engellemesin.
+pg_isready -q || { rm -f /var/run/postgresql/.s.PGSQL.5432.lock; service postgresql start; }
 pg() { su postgres -c "$*"; }
 pg "psql -qc \"ALTER USER postgres PASSWORD 'postgres'\""
 yukle() { sed "s/{0}/$2/g" src/schema.sql | pg "psql -q -v ON_ERROR_STOP=1 $1"; }
