@@ -141,14 +141,21 @@ namespace RALNETOR.Tests
 
             HucreTikla(frm, 0, 0);
             HucreTikla(frm, 2, 0);
+            // Parti No düzenlemesi işaretleri değiştirmez, satıra yazılır.
+            DataGridView izgara = (DataGridView)Alan<GridControl>(frm, "gridControl1").Controls[0];
+            izgara.CurrentCell = izgara[10, 2];
+            izgara.BeginEdit(true);
+            izgara.EditingControl.Text = "P9";
+            izgara.EndEdit();
+            Assert.Equal("P9", a.PartiNo);
             Assert.Equal("(2) SEÇİLENLERİ\r\nYAZDIR", Alan<SimpleButton>(frm, "btnSecilenleriYazdir").Text);
             Assert.True(a.Secim);
 
-            // Koli alt sorgusu ikinci bir birimle birden çok satır döndürünce sorgu hata verir.
-            Sql("INSERT INTO LANRERO_T01_MALZEME_BIRIMI VALUES (13,1,'DESTE',1,12,0); INSERT INTO LANRERO_T01_BARKOD VALUES (13,'D-A')");
+            // Birimin ikinci barkodu ve iki ana dışı birimli malzemenin ana birimdeki lotu koli alt sorgusunu bozmaz.
+            Sql("INSERT INTO LANRERO_T01_BARKOD VALUES (11,'K-A2'), (12,'P-A2'); INSERT INTO LANRERO_T01_FSATIR VALUES (6,1,'G6',1,10,2); INSERT INTO LANRERO_T01_SERILOT VALUES (6,'LOT-ADET',24,NULL,'')");
             gorunum = Alan<GridView>(KayitSecimi(), "gridView1");
-            Assert.Equal(0, gorunum.RowCount);
-            Assert.NotNull(MyConnect.Instance.exp);
+            Assert.Equal(4, gorunum.RowCount);
+            Assert.Equal(4, Enumerable.Range(0, 4).Select(i => (UretimClass)gorunum.GetRow(i)).Single(u => u.LotBarkod == "LOT-A").KoliIciPaket);
         }
 
         [Fact]

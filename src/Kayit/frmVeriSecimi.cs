@@ -104,12 +104,13 @@ namespace RALNETOR.Kayit
             // neither deleted nor cancelled are listed, newest header date first. KOLI divides
             // this unit's CARPAN2 by the CARPAN2 of the item's other non-base unit, the one whose
             // barcode differs from this unit's first barcode. For example, 24 / 6 gives 4 packs
-            // per box. That subquery must return exactly one row, or the statement fails.
+            // per box. That subquery takes the first such unit other than this one, so more units
+            // or barcodes do not make it return several rows.
             string cmdText = string.Format
                 (@"select FS.GUI_ID, FS.ITEM_ID, FS.BIRIM_ID, MB.CARPAN1, MB.CARPAN2, MZ.KODU, MZ.ACIKLAMASI, ST.MIKTAR, MB.KODU, 
                     ISNULL((SELECT TOP 1 BARKOD FROM LANRERO_{0}_BARKOD AS BR WHERE BR.BIRIM_ID = MB.ID), '') BARKOD, 
                     ST.LOT_NO, 
-                    MB.CARPAN2 / (SELECT xMB.CARPAN2 FROM LANRERO_{0}_BARKOD AS xBR LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS xMB ON xBR.BIRIM_ID = xMB.ID WHERE xBR.BARKOD <> ISNULL((SELECT TOP 1 BARKOD FROM LANRERO_{0}_BARKOD AS BR WHERE BR.BIRIM_ID = MB.ID), '') AND xMB.ANABIRIM = 0 AND xMB.ITEM_ID = MZ.ID) [KOLI],
+                    MB.CARPAN2 / (SELECT TOP 1 xMB.CARPAN2 FROM LANRERO_{0}_BARKOD AS xBR LEFT OUTER JOIN LANRERO_{0}_MALZEME_BIRIMI AS xMB ON xBR.BIRIM_ID = xMB.ID WHERE xBR.BARKOD <> ISNULL((SELECT TOP 1 BARKOD FROM LANRERO_{0}_BARKOD AS BR WHERE BR.BIRIM_ID = MB.ID), '') AND xMB.ANABIRIM = 0 AND xMB.ITEM_ID = MZ.ID AND xMB.ID <> MB.ID) [KOLI],
                     MZ.TURU, IIP.UNVAN, ST.URETIM_TARIHI, ST.ACIKLAMA
                     from LANRERO_{0}_FSATIR AS FS WITH(NOLOCK)
                     left outer join LANRERO_{0}_SERILOT AS ST WITH(NOLOCK) on FS.ID = ST.SATIR_ID
@@ -251,13 +252,14 @@ namespace RALNETOR.Kayit
         }
 
         /// <summary>
-        /// One cell change flips the tick on the focused row, then moves focus down. After the last
+        /// A tick-column change flips the tick on the focused row, then moves focus down. After the last
         /// row it wraps to the first, so repeated taps walk through the list. The count is then
         /// rebuilt from scratch. For example, 3 ticked rows show "(3) SEÇİLENLERİ YAZDIR" on two
-        /// lines.
+        /// lines. Edits in other columns, such as Parti No, are left to the editor.
         /// </summary>
         private void gridView1_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
+            if (e.Column != gridView1.Columns[12]) return;
             gridView1.SetFocusedRowCellValue(gridView1.Columns[12], !gridView1.GetFocusedRowCellValue(gridView1.Columns[12])._ToBooleanR());
             if (gridView1.FocusedRowHandle + 1 == gridView1.RowCount) gridView1.MoveFirst(); else gridView1.MoveNext();
             int seciliAdet = 0;
