@@ -83,6 +83,9 @@ namespace RALNETOR.YariMamulPaketleme
                 }
             }
 
+            // A failed query leaves only the close button, so the error is shown.
+            if (MyConnect.Instance.exp != null)
+                MessageBox.Show(MyConnect.Instance.exp.Message);
         }
 
         private void KapatButonu()
