@@ -54,7 +54,7 @@ namespace RALNETOR.Parametreler
         {
             clsGenel.IstasyonBilgileri = new clsIstasyonBilgisi();
 
-            using (StreamReader sr = new StreamReader("Paketleme.Inc"))
+            using (StreamReader sr = new StreamReader(clsGenel._pathAna + "\\Paketleme.Inc"))
             {
                 clsGenel.MyConnect = MyCrypto.Instance.SifreyiCoz(sr.ReadLine(), "ENCRYPTION_KEY_PLACEHOLDER");
                 clsGenel.IstasyonBilgileri.FirmaID = MyCrypto.Instance.SifreyiCoz(sr.ReadLine(), "ENCRYPTION_KEY_PLACEHOLDER")._ToIntegerR();
