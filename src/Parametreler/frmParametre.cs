@@ -15,7 +15,7 @@ namespace RALNETOR.Parametreler
 
         private void btnBarkodBas_Click(object sender, EventArgs e)
         {
-           new RALNETOR.Uretim.frmYazdirmaListesi(new List<RALNETOR.Uretim.UretimClass>(), Uretim.YazdirmaIslemi.YazdirmaYerleri.SonUrunYazdirma).ShowDialog();
+           using (RALNETOR.Uretim.frmYazdirmaListesi frm = new RALNETOR.Uretim.frmYazdirmaListesi(new List<RALNETOR.Uretim.UretimClass>(), Uretim.YazdirmaIslemi.YazdirmaYerleri.SonUrunYazdirma)) frm.ShowDialog();
         }
 
         private void btnUretimiKapat_Click(object sender, EventArgs e)
@@ -25,12 +25,12 @@ namespace RALNETOR.Parametreler
 
         private void btnMamulBarkodTasarimi_Click(object sender, EventArgs e)
         {
-            new RALNETOR.Uretim.frmYazdirmaListesi(new List<RALNETOR.Uretim.UretimClass>(), Uretim.YazdirmaIslemi.YazdirmaYerleri.YariMamulYazdirma).ShowDialog();
+            using (RALNETOR.Uretim.frmYazdirmaListesi frm = new RALNETOR.Uretim.frmYazdirmaListesi(new List<RALNETOR.Uretim.UretimClass>(), Uretim.YazdirmaIslemi.YazdirmaYerleri.YariMamulYazdirma)) frm.ShowDialog();
         }
 
         private void btnTerazi_Click(object sender, EventArgs e)
         {
-            new frmCihazlar().ShowDialog();
+            using (frmCihazlar frm = new frmCihazlar()) frm.ShowDialog();
         }
     }
 }
