@@ -22,8 +22,8 @@ namespace RALNETOR.Parametreler
         internal string getBoardSerials()
         {
             string boardids = "";
-            ManagementClass mngClass = new ManagementClass("Win32_processor");
-            ManagementObjectCollection moc = mngClass.GetInstances();
+            using (ManagementClass mngClass = new ManagementClass("Win32_processor"))
+            using (ManagementObjectCollection moc = mngClass.GetInstances())
             foreach (ManagementObject mo in moc)
             {
                 boardids = mo.Properties["SystemName"].Value.ToString();

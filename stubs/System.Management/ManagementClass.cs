@@ -5,7 +5,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementClass
+    public class ManagementClass : IDisposable
     {
         readonly string sinif;
         public ManagementClass(string path) { sinif = path; }
@@ -24,9 +24,15 @@ namespace System.Management
                 });
             return moc;
         }
+
+        // Burada bırakılacak bir WMI nesnesi yoktur.
+        public void Dispose() { }
     }
 
-    public class ManagementObjectCollection : List<ManagementObject> { }
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose() { }
+    }
 
     public class ManagementObject
     {
