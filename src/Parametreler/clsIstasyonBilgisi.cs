@@ -34,10 +34,10 @@ namespace RALNETOR.Parametreler
         {
             List<string> List = new List<string>();
             List.Add(MyCrypto.Instance.SifreUygula(clsGenel.MyConnect, "ENCRYPTION_KEY_PLACEHOLDER"));
-            List.Add(MyCrypto.Instance.SifreUygula(MyLibrary.MyExtension._ToString(clsGenel.IstasyonBilgileri.FirmaID), "ENCRYPTION_KEY_PLACEHOLDER"));
+            List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.FirmaID._ToString(), "ENCRYPTION_KEY_PLACEHOLDER"));
             List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.FirmaKodu, "ENCRYPTION_KEY_PLACEHOLDER"));
             List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.FirmaBilgisi, "ENCRYPTION_KEY_PLACEHOLDER"));
-            List.Add(MyCrypto.Instance.SifreUygula(MyLibrary.MyExtension._ToString(clsGenel.IstasyonBilgileri.AmbarID), "ENCRYPTION_KEY_PLACEHOLDER"));
+            List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.AmbarID._ToString(), "ENCRYPTION_KEY_PLACEHOLDER"));
             List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.AmbarKodu, "ENCRYPTION_KEY_PLACEHOLDER"));
             List.Add(MyCrypto.Instance.SifreUygula(clsGenel.IstasyonBilgileri.AmbarBilgisi, "ENCRYPTION_KEY_PLACEHOLDER"));
 
