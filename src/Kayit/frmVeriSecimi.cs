@@ -168,8 +168,7 @@ namespace RALNETOR.Kayit
             {
                 if (gridView1.GetRowCellValue(i, gridView1.Columns[12])._ToBooleanR())
                 {
-                    UretimClass e1 = gridView1.GetRow(i) as UretimClass;
-                    items.Add(e1);
+                    items.Add(gridView1.GetRow(i) as UretimClass);
                 }
             }
 
